@@ -88,11 +88,11 @@ namespace EvreTix.BLL
         }
 
         /// <summary>
-        /// 不属于店铺(Shopid为0)的分类，Orderid大者在前
+        /// 不属于店铺(Shopid为0)的分类
         /// </summary>
         public DataTable SelectByShopid()
         {
-            return new DataView(Load(), "Shopid=0", "Orderid desc", DataViewRowState.CurrentRows).ToTable();
+            return new DataView(Load(), "Shopid=0", "", DataViewRowState.CurrentRows).ToTable();
         }
     }
 }

@@ -108,12 +108,14 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
     protected void txtPage_TextChanged(object sender, EventArgs e)
     {
         DataTable dt = bshopclass.SelectByShopid();
+        dt.DefaultView.Sort = "Orderid desc";
         int num = int.Parse(txtPage.Text.Trim());
         Page_list(dt, num);
     }
     protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
     {
         DataTable dt = bshopclass.SelectByShopid();
+        dt.DefaultView.Sort = "Orderid desc";
         int num = int.Parse(txtPage.Text.Trim());
         Page_list(dt, num);
     }
