@@ -39,7 +39,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
     }
     public void Page_list(DataTable Cll, int num)
     {
-        int pageSize;
+        int nowPage;
         int currentPage = 0;
         if (Request.Form["DropDownList1"] != null)
         {
@@ -49,17 +49,17 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
         {
             currentPage = Convert.ToInt32(Request.QueryString["CurrentPage"]);
         }
-        pageSize = currentPage;
-        if (pageSize <= 0)
+        nowPage = currentPage;
+        if (nowPage <= 0)
         {
-            pageSize = 1;
+            nowPage = 1;
         }
 
         System.Web.UI.WebControls.PagedDataSource pds = new System.Web.UI.WebControls.PagedDataSource();
         pds.DataSource = Cll.DefaultView;
         pds.AllowPaging = true;
         pds.PageSize = num;
-        pds.CurrentPageIndex = pageSize - 1;
+        pds.CurrentPageIndex = nowPage - 1;
 
         this.Repeater1.DataSource = pds;
         this.Repeater1.DataBind();
@@ -68,10 +68,10 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
         allNum = Cll.DefaultView.Count;
         this.Allnum.Text = allNum.ToString();
         pageCount = pds.PageCount;
-        prevPage = (pageSize - 1);
-        nextPage = (pageSize + 1);
+        prevPage = (nowPage - 1);
+        nextPage = (nowPage + 1);
         lastPage = pageCount;
-        if (pageCount <= pageSize)
+        if (pageCount <= nowPage)
         {
             nextPage = pageCount;
             this.Downpage.Enabled = false;
@@ -96,7 +96,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
         this.Downpage.Text = "<a href=?num=" + num + "&Currentpage=" + nextPage.ToString() + ">下一页</a>";
 
         this.Endpage.Text = "<a href=?num=" + num + "&Currentpage=" + lastPage.ToString() + ">尾页</a>";
-        this.Nowpage.Text = pageSize.ToString();
+        this.Nowpage.Text = nowPage.ToString();
         this.PageSize.Text = pageCount.ToString();
         this.txtPage.Text = pds.PageSize.ToString();
         this.DropDownList1.Items.Clear();
