@@ -37,7 +37,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
             Page_list(dt, num);
         }
     }
-    public void Page_list(DataTable Cll, int num)
+    public void Page_list(DataTable dt, int num)
     {
         int nowPage;
         int currentPage = 0;
@@ -56,7 +56,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
         }
 
         System.Web.UI.WebControls.PagedDataSource pds = new System.Web.UI.WebControls.PagedDataSource();
-        pds.DataSource = Cll.DefaultView;
+        pds.DataSource = dt.DefaultView;
         pds.AllowPaging = true;
         pds.PageSize = num;
         pds.CurrentPageIndex = nowPage - 1;
@@ -65,7 +65,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
         this.Repeater1.DataBind();
         int allNum;
         int pageCount, prevPage, nextPage, lastPage;
-        allNum = Cll.DefaultView.Count;
+        allNum = dt.DefaultView.Count;
         this.Allnum.Text = allNum.ToString();
         pageCount = pds.PageCount;
         prevPage = (nowPage - 1);
