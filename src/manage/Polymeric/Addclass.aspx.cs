@@ -26,7 +26,7 @@ public partial class manage_Polymeric_Addclass : System.Web.UI.Page
                 Classname.Text = model.Classname;
                 Classid.Text = model.Classid.ToString();
                 Orderid.Text = model.Orderid.ToString();
-                System.Web.UI.WebControls.HiddenField hid = new System.Web.UI.WebControls.HiddenField();
+                HiddenField hid = new HiddenField();
                 hid.ID = "hid";
                 hid.Value = id.ToString();
                 form1.Controls.Add(hid);

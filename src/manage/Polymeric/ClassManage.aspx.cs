@@ -55,7 +55,7 @@ public partial class manage_Polymeric_ClassManage : System.Web.UI.Page
             nowPage = 1;
         }
 
-        System.Web.UI.WebControls.PagedDataSource pds = new System.Web.UI.WebControls.PagedDataSource();
+        PagedDataSource pds = new PagedDataSource();
         pds.DataSource = dt.DefaultView;
         pds.AllowPaging = true;
         pds.PageSize = num;
