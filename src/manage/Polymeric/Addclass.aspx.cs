@@ -11,7 +11,7 @@ using EvreTix.Common;
 
 public partial class manage_Polymeric_Addclass : System.Web.UI.Page
 {
-    B_UserShopClass cll = new B_UserShopClass();
+    B_UserShopClass bshopclass = new B_UserShopClass();
     B_Admin badmin = new B_Admin();
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -22,7 +22,7 @@ public partial class manage_Polymeric_Addclass : System.Web.UI.Page
             {
                 LblTitle.Text = "修改聚合分类";
                 int id = DataConverter.CLng(Request.QueryString["id"]);
-                M_UserShopClass model = cll.GetSelect(id);
+                M_UserShopClass model = bshopclass.GetSelect(id);
                 Classname.Text = model.Classname;
                 Classid.Text = model.Classid.ToString();
                 Orderid.Text = model.Orderid.ToString();
@@ -46,13 +46,13 @@ public partial class manage_Polymeric_Addclass : System.Web.UI.Page
 
         if(Request.Form["hid"]==null)
         {
-            cll.GetInsert(model);
+            bshopclass.GetInsert(model);
             Response.Write("<script>alert('添加成功！');location.href='ClassManage.aspx';</script>");
         }
         else
         {
             model.id = DataConverter.CLng(Request.Form["hid"]);
-            cll.GetUpdate(model);
+            bshopclass.GetUpdate(model);
             Response.Write("<script>alert('修改成功！');location.href='ClassManage.aspx';</script>");
         }
     }
